@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Xml;
 using Ramco.VW.RT.Web.Core;
 using Ramco.VW.RT.Web.Controls;
-using System.Runtime.SessionState;
+using System.Web.SessionState;
 using System.Collections;
 using Plf.Ramco.WebCallout.Interface;
 
