@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Web;
+using Plf.Ramco.WebCallout.Interface;
 using Ramco.VW.RT.Web.Core;
 using wormntsysparam_;
 using Xunit;
@@ -50,5 +51,27 @@ namespace wormntsysparam_.Tests
             Assert.Equal(true, oContext.GetContextValue("ICT_OUINSTANCE"));
         }
 
+        [Fact]
+        public void Hooks_ThroughIIlboCallOut_GetTheCalloutAnswers()
+        {
+            SessionManager oSessionManager = RuntimeSession.Open();
+            wormntsysparammain oCallout = new wormntsysparammain();
+            IIlboCallOut oCallOut = oCallout;
+            Hashtable htContextItems = new Hashtable();
+            IContext oContext = oCallout;
+            ISessionManager oISessionManager = oSessionManager;
+            IMessage oMessage = oSessionManager.GetMessageObject();
+            IScreenObjectLauncher oLauncher = null;
+            IDataBroker oDataBroker = null;
+            bool bServiceResult = true;
+            string sTargetURL;
+
+            Assert.True(oCallOut.Constructor_Start(ref htContextItems));
+            Assert.True(oCallOut.Constructor_End(ref htContextItems));
+            Assert.True(oCallOut.PerformTask_Start("btnSave", "BTNCLICK", "", out sTargetURL, ref htContextItems));
+            Assert.Equal("", sTargetURL);
+            Assert.True(oCallOut.PerformTask_End("btnSave", "BTNCLICK", "", out sTargetURL, ref htContextItems, ref oContext, ref oISessionManager, ref oMessage, ref oLauncher, ref oDataBroker, ref bServiceResult));
+            Assert.Equal("", sTargetURL);
+        }
     }
 }
