@@ -2,7 +2,6 @@ using System.Collections;
 using System.Web;
 using Plf.Ramco.WebCallout.Interface;
 using Ramco.VW.RT.Web.Core;
-using wormntsysparam_;
 using Xunit;
 
 namespace wormntsysparam_.Tests
